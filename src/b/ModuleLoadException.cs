@@ -1,0 +1,17 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace b
+{
+    [Serializable]
+    internal class ModuleLoadException : Exception
+    {
+        protected ModuleLoadException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+        }
+
+        public ModuleLoadException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+    }
+}
