@@ -27,8 +27,8 @@ namespace Example
         private static void Main()
         {
             IGalretiaUtilsLoggerDelegateCli logger = new ConsoleLogger();
-            logger.LogInfo("Program.cs", "Main", "example started", 31);
-            logger.LogWarning("Program.cs", "Main", "no HTTP client is configured", 32);
+            logger.LogInfo("Program.cs", "Main", "example started", 30);
+            logger.LogWarning("Program.cs", "Main", "no HTTP client is configured", 31);
 
             var factory = new SocksHttpClientFactory();
             Console.WriteLine("Factory: {0}", factory.GetType().FullName);
