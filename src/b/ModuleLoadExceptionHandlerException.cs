@@ -20,9 +20,7 @@ namespace b
         /// </summary>
         protected ModuleLoadExceptionHandlerException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
-            var name = "NestedException";
-            NestedException = (Exception)info.GetValue(name, typeof(Exception));
-            GC.KeepAlive(this);
+            NestedException = (Exception)info.GetValue("NestedException", typeof(Exception));
         }
 
         /// <summary>
@@ -68,21 +66,16 @@ namespace b
             {
                 str3 = string.Empty;
             }
-            string result = string.Format(formatString, new object[] { base.GetType(), (Message != null ? Message : string.Empty), (strI != null ? strI : string.Empty), (str3 != null ? str3 : string.Empty) });
-            GC.KeepAlive(this);
-            return result;
+            return string.Format(formatString, new object[] { base.GetType(), (Message != null ? Message : string.Empty), (strI != null ? strI : string.Empty), (str3 != null ? str3 : string.Empty) });
         }
 
         [System.Security.SecurityCritical]
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             base.GetObjectData(info, context);
-            var type = typeof(Exception);
-            var nestedException = NestedException;
             // Stored as Exception so the constructor's GetValue with typeof(Exception) reads it
             // back.
-            info.AddValue("NestedException", nestedException, type);
-            GC.KeepAlive(this);
+            info.AddValue("NestedException", NestedException, typeof(Exception));
         }
     }
 }
