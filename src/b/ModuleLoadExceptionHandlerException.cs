@@ -46,27 +46,27 @@ namespace b
 
         public override string ToString()
         {
-            string strI;
-            string str3;
+            string innerText;
+            string nestedText;
             // A null message, inner or nested exception becomes an empty section, so formatting
             // still succeeds.
             if (InnerException != null)
             {
-                strI = InnerException.ToString();
+                innerText = InnerException.ToString();
             }
             else
             {
-                strI = string.Empty;
+                innerText = string.Empty;
             }
             if (NestedException != null)
             {
-                str3 = NestedException.ToString();
+                nestedText = NestedException.ToString();
             }
             else
             {
-                str3 = string.Empty;
+                nestedText = string.Empty;
             }
-            return string.Format(formatString, new object[] { base.GetType(), (Message != null ? Message : string.Empty), (strI != null ? strI : string.Empty), (str3 != null ? str3 : string.Empty) });
+            return string.Format(formatString, new object[] { base.GetType(), (Message != null ? Message : string.Empty), (innerText != null ? innerText : string.Empty), (nestedText != null ? nestedText : string.Empty) });
         }
 
         [System.Security.SecurityCritical]
