@@ -21,6 +21,7 @@ namespace b
         protected ModuleLoadExceptionHandlerException(SerializationInfo info, StreamingContext context) : base(info, context)
         {
             NestedException = (Exception)info.GetValue("NestedException", typeof(Exception));
+            GC.KeepAlive(this);
         }
 
         /// <summary>
@@ -66,7 +67,9 @@ namespace b
             {
                 nestedText = string.Empty;
             }
-            return string.Format(formatString, new object[] { base.GetType(), (Message != null ? Message : string.Empty), (innerText != null ? innerText : string.Empty), (nestedText != null ? nestedText : string.Empty) });
+            string result = string.Format(formatString, new object[] { base.GetType(), (Message != null ? Message : string.Empty), (innerText != null ? innerText : string.Empty), (nestedText != null ? nestedText : string.Empty) });
+            GC.KeepAlive(this);
+            return result;
         }
 
         [System.Security.SecurityCritical]
@@ -76,6 +79,7 @@ namespace b
             // Stored as Exception so the constructor's GetValue with typeof(Exception) reads it
             // back.
             info.AddValue("NestedException", NestedException, typeof(Exception));
+            GC.KeepAlive(this);
         }
     }
 }
